@@ -1290,8 +1290,9 @@ namespace FreeWebcamRecorder {
 		private void RecordForm_Resize(object sender, EventArgs e) {
 			if (minimizeToTrayToolStripMenuItem.Checked) {
 				// When minimising with the tray option on, the form is hidden and the "Show" items
-				// and the tray icon appear.
-				if (this.WindowState == FormWindowState.Minimized) {
+				// and the tray icon appear. Mono raises Resize with the minimized state again while
+				// Show makes the form visible; the tray icon is still up then, and nothing is hidden.
+				if ((this.WindowState == FormWindowState.Minimized) && !notifyIcon.Visible) {
 					// Show menu
 					showToolStripMenuItem.Visible = true;
 					showToolStripMenuItem1.Visible = true;
@@ -1311,14 +1312,14 @@ namespace FreeWebcamRecorder {
 			showToolStripMenuItem.Visible = false;
 			showToolStripMenuItem1.Visible = false;
 
-			// Hide notify icon
-			notifyIcon.Visible = false;
-			notifyIcon.Text = this.Text;
-
 			// Show form
 			this.Visible = true;
 			this.WindowState = FormWindowState.Normal;
 			this.BringToFront();
+
+			// Hide notify icon
+			notifyIcon.Visible = false;
+			notifyIcon.Text = this.Text;
 		}
 
 		private void minimizeToTrayToolStripMenuItem_Click(object sender, EventArgs e) {
