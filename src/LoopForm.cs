@@ -93,16 +93,16 @@ namespace FreeWebcamRecorder
         }  
         private void startButton_Click(object sender, EventArgs e)  
         {  
-            // The trimmed path always ends in a backslash, so GetFolder returns a folder path that
-            // file names can be appended to.
+            // The trimmed path is checked, then always ends in a backslash, so GetFolder returns a
+            // folder path that file names can be appended to.
             this.folderTextBox.Text = this.folderTextBox.Text.Trim();  
-            if (!this.folderTextBox.Text.EndsWith("\\"))  
-            {  
-                this.folderTextBox.Text += "\\";  
-            }  
             if (!CheckOutputFolder(this.folderTextBox.Text))  
             {  
                 return;  
+            }  
+            if (!this.folderTextBox.Text.EndsWith("\\"))  
+            {  
+                this.folderTextBox.Text += "\\";  
             }  
             if (this.timeCheckBox.Checked)  
             {  

@@ -98,7 +98,7 @@ namespace FreeWebcamRecorder.Tests {
 			if (failure != null) {
 				throw new InvalidOperationException("A dialog could not be answered.", failure);
 			}
-			Assert.Empty(pending);
+			Assert.True(pending.Count == 0, "Unused answers after the dialogs: " + string.Join(" | ", texts));
 			return texts;
 		}
 
