@@ -38,13 +38,12 @@ namespace DirectX.Capture {
 		}
 
 		/// <summary>
-		/// Returns the value when the device takes it, else throws.
+		/// Throws when the device does not take the value.
 		/// </summary>
-		internal static T Check<T>(T value, int minimum, int maximum, int granularity) where T : IConvertible {
-			if (!InRange(value.ToInt32(null), minimum, maximum, granularity)) {
+		internal static void Check(int value, int minimum, int maximum, int granularity) {
+			if (!InRange(value, minimum, maximum, granularity)) {
 				throw new ArgumentOutOfRangeException(nameof(value), value, "The audio device does not support this value.");
 			}
-			return value;
 		}
 	}
 }

@@ -89,17 +89,26 @@ namespace DirectX.Capture {
 
 		public short AudioChannels {
 			get { return audioChannels; }
-			set { audioChannels = AudioCapabilities.Check(value, AudioCaps.MinimumChannels, AudioCaps.MaximumChannels, AudioCaps.ChannelsGranularity); }
+			set {
+				AudioCapabilities.Check(value, AudioCaps.MinimumChannels, AudioCaps.MaximumChannels, AudioCaps.ChannelsGranularity);
+				audioChannels = value;
+			}
 		}
 
 		public short AudioSampleSize {
 			get { return audioSampleSize; }
-			set { audioSampleSize = AudioCapabilities.Check(value, AudioCaps.MinimumSampleSize, AudioCaps.MaximumSampleSize, AudioCaps.SampleSizeGranularity); }
+			set {
+				AudioCapabilities.Check(value, AudioCaps.MinimumSampleSize, AudioCaps.MaximumSampleSize, AudioCaps.SampleSizeGranularity);
+				audioSampleSize = value;
+			}
 		}
 
 		public int AudioSamplingRate {
 			get { return audioSamplingRate; }
-			set { audioSamplingRate = AudioCapabilities.Check(value, AudioCaps.MinimumSamplingRate, AudioCaps.MaximumSamplingRate, AudioCaps.SamplingRateGranularity); }
+			set {
+				AudioCapabilities.Check(value, AudioCaps.MinimumSamplingRate, AudioCaps.MaximumSamplingRate, AudioCaps.SamplingRateGranularity);
+				audioSamplingRate = value;
+			}
 		}
 
 		/// <summary>
