@@ -18,7 +18,7 @@ namespace FreeWebcamRecorder.Tests {
 		[Fact]
 		public void AboutNamesTheProgram() {
 			string text = Ui.Click(Ui.Menu(form, "Help", "About"), Ui.Press("OK"))[0];
-			Assert.StartsWith("1. Free Webcam Recorder", text);
+			Assert.StartsWith("1. " + form.Text + "\n", text);
 		}
 
 		[Fact]
