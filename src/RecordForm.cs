@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -187,7 +188,9 @@ namespace FreeWebcamRecorder {
 				ClearTemp();
 				// For formats other than AVI, capture goes to a temporary .avi file, and
 				// ConvertAVI later turns it into outputFile.
-				Temp_File = Path.GetTempFileName().Replace(".tmp", ".avi");
+				string tempName = Path.GetTempFileName();
+				Temp_File = tempName.Replace(".tmp", ".avi");
+				File.Delete(tempName);
 			}
 
 			EnableMenu(false);
@@ -199,6 +202,7 @@ namespace FreeWebcamRecorder {
 				else {
 					capture.Filename = outputFile;
 				}
+				capture.CaptureComplete -= OnCaptureComplete;
 				capture.CaptureComplete += OnCaptureComplete;
 				capture.Start();
 				stopWatch.Reset();
@@ -347,7 +351,9 @@ namespace FreeWebcamRecorder {
 
 				// 新的录制文件
 				if (outputExt != ".avi") {
-					Temp_File = Path.GetTempFileName().Replace(".tmp", ".avi");
+					string tempName = Path.GetTempFileName();
+					Temp_File = tempName.Replace(".tmp", ".avi");
+					File.Delete(tempName);
 				}
 				else if (File.Exists(outputFile)) {
 					try {
@@ -368,6 +374,7 @@ namespace FreeWebcamRecorder {
 					capture.Filename = outputFile;
 				}
 
+				capture.CaptureComplete -= OnCaptureComplete;
 				capture.CaptureComplete += OnCaptureComplete;
 				capture.Start();
 				stopWatch.Reset();
@@ -381,8 +388,9 @@ namespace FreeWebcamRecorder {
 					// Conversion runs on a worker thread so the timer keeps ticking while FFmpeg
 					// works. showDetail is false here, so ConvertAVI leaves the progress bar and
 					// preview alone.
+					string tempFile = Temp_File, loopFile = outputFile;
 					ThreadStart start = () => {
-						ConvertAVI(Temp_File, outputFile, outputExt, false);
+						ConvertAVI(tempFile, loopFile, outputExt, false);
 					};
 					Thread thread = new Thread(start);
 					thread.Start();
@@ -775,7 +783,7 @@ namespace FreeWebcamRecorder {
 				string[] s = name.Split(' ');
 				// The text before the first space must parse as a number, so "29.997 fps (NTSC)"
 				// yields 29.997. Renaming the menu items changes what gets parsed.
-				double newFrameRate = double.Parse(s[0]);
+				double newFrameRate = double.Parse(s[0], CultureInfo.InvariantCulture);
 				if (capture.FrameRate != newFrameRate) {
 					capture.FrameRate = newFrameRate;
 					// An unsupported rate is detected when the capture still reports the old value
@@ -868,7 +876,7 @@ namespace FreeWebcamRecorder {
 				string[] s = name.Split(' ');
 				// The number before the first space is read as kHz and scaled to Hz. For example,
 				// "44.1 kHz" becomes 44.1 * 1000, which is 44100.
-				int newRate = (int)(double.Parse(s[0]) * 1000);
+				int newRate = (int)(double.Parse(s[0], CultureInfo.InvariantCulture) * 1000);
 				capture.AudioSamplingRate = newRate;
 			}
 			catch {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -86,13 +87,26 @@ namespace FreeWebcamRecorder.Tests {
 		}
 
 		[Fact]
-		public void FrameRateIsTakenOrRefused() {
+		public void RatesAreTakenOrRefused() {
 			Ui.Menu(form, "Options", "Video Frame Rate", "25 fps (PAL)").PerformClick();
 			Assert.Equal("25 fps (PAL)", Ui.Checked(Ui.Menu(form, "Options", "Video Frame Rate")));
 
 			Assert.Equal("This frame rate \"59.994 fps (2xNTSC)\" could not be supported.",
 				Ui.Click(Ui.Menu(form, "Options", "Video Frame Rate", "59.994 fps (2xNTSC)"), Ui.Press("OK"))[0]);
 			Assert.Equal("25 fps (PAL)", Ui.Checked(Ui.Menu(form, "Options", "Video Frame Rate")));
+
+			// Where a comma marks the decimals, the menus' dotted figures are still read as they are shown.
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try {
+				Assert.Empty(Ui.Click(Ui.Menu(form, "Options", "Video Frame Rate", "29.997 fps (NTSC)")));
+				Assert.Empty(Ui.Click(Ui.Menu(form, "Options", "Audio Sampling Rate", "22.05 kHz")));
+			}
+			finally {
+				CultureInfo.CurrentCulture = culture;
+			}
+			Assert.Equal("29.997 fps (NTSC)", Ui.Checked(Ui.Menu(form, "Options", "Video Frame Rate")));
+			Assert.Equal("22.05 kHz", Ui.Checked(Ui.Menu(form, "Options", "Audio Sampling Rate")));
 		}
 
 		[Fact]
